@@ -1,0 +1,16 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+[System.Serializable]
+public class FPS : MonoBehaviour {
+  public float fpsTimer = 1;
+  public float fps;
+  public virtual void Update() {
+    fpsTimer -= global::UnityEngine.Time.deltaTime;
+    if(!(fpsTimer > 0)) {
+      fps = 1f / global::UnityEngine.Time.deltaTime;
+      fpsTimer = 1;
+    }
+    GetComponent<Text>().text = string.Empty + fps.ToString("F0");
+  }
+}

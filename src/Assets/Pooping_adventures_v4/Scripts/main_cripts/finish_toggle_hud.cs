@@ -1,0 +1,17 @@
+using UnityEngine;
+
+[System.Serializable]
+public class finish_toggle_hud : MonoBehaviour {
+  public virtual void Update() {
+    bool g = true;
+    if(variables.finished == g) {
+      GetComponent<CanvasGroup>().alpha = 1f;
+      GetComponent<CanvasGroup>().interactable = true;
+      GetComponent<CanvasGroup>().blocksRaycasts = true;
+    } else {
+      GetComponent<CanvasGroup>().alpha = 0f;
+      GetComponent<CanvasGroup>().interactable = false;
+      GetComponent<CanvasGroup>().blocksRaycasts = false;
+    }
+  }
+}

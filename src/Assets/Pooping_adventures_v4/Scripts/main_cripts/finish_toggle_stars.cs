@@ -1,0 +1,31 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+[System.Serializable]
+public class finish_toggle_stars : MonoBehaviour {
+  public int starNumber;
+  public bool played;
+  public float timer;
+  public virtual void Update() {
+    bool g = true;
+    if(!(timer <= 0)) {
+      GetComponent<RawImage>().color = new Color32((byte) 219, (byte) 216, (byte) 105, (byte) 60);
+    }
+    if(variables.finished == g) {
+      if(!(timer <= 0)) {
+        timer -= global::UnityEngine.Time.deltaTime;
+      }
+      if(!(timer > 0)) {
+        if(variables.stars >= starNumber) {
+          GetComponent<RawImage>().color = new Color32((byte) 219, (byte) 216, (byte) 105, (byte) 210);
+          if(!played) {
+            GameObject.Find("Stars").GetComponent<AudioSource>().Play();
+            played = true;
+          }
+        } else {
+          GetComponent<RawImage>().color = new Color32((byte) 219, (byte) 216, (byte) 105, (byte) 60);
+        }
+      }
+    }
+  }
+}

@@ -1,0 +1,32 @@
+using UnityEngine;
+
+[System.Serializable]
+public class new_best_spawner : MonoBehaviour {
+  public GameObject newBestPrefab;
+  public Transform spawnPoint;
+  public bool spawnedNewMark;
+  public float spawnTimer;
+  public virtual void Start() {
+    spawnedNewMark = true;
+    spawnTimer = 0;
+  }
+  public virtual void Update() {
+    bool g = true;
+    if(variables.failed == g) {
+      spawnedNewMark = false;
+      spawnTimer = 0.2f;
+    }
+    if(!variables.paused) {
+      if(!(spawnTimer <= 0)) {
+        spawnTimer -= global::UnityEngine.Time.deltaTime;
+      }
+    }
+    if(!(spawnTimer > 0) && !spawnedNewMark) {
+      GameObject h = (GameObject) global::UnityEngine.Object.Instantiate(newBestPrefab, spawnPoint.position, spawnPoint.rotation);
+      spawnedNewMark = true;
+    }
+    if(!(variables.bestDistance <= 0) && !(variables.distance < variables.bestDistance - 1) && !variables.newBest) {
+      variables.newBest = true;
+    }
+  }
+}

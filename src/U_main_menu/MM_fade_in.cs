@@ -1,0 +1,31 @@
+using UnityEngine;
+
+[System.Serializable]
+public class MM_fade_in : MonoBehaviour
+{
+    public float fadeTime;
+    public bool removeRaycast;
+
+    public virtual void Update()
+    {
+        bool levelComplete = true;
+
+        this.GetComponent<CanvasGroup>().alpha = this.fadeTime / 2;
+        if (load_variables.startUp == false)
+        {
+            if (this.fadeTime > 0)
+                this.fadeTime -= Time.deltaTime;
+
+            if (this.fadeTime <= 0 && this.removeRaycast == levelComplete)
+            {
+                this.GetComponent<CanvasGroup>().interactable = false;
+                this.GetComponent<CanvasGroup>().blocksRaycasts = false;
+                load_variables.startUp = true;
+            }
+        }
+        if (load_variables.startUp == levelComplete)
+        {
+            Object.Destroy(this.gameObject);
+        }
+    }
+}
