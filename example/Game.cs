@@ -12,6 +12,8 @@ using UnityEngine;
 public partial class Game
 {
     readonly TextWriter output;
+    // Whether a frame has run since the last scene load: until then nothing of the scene is on screen.
+    bool drawn;
     // Each touchable object: the object its EventTrigger calls, the pointer-down and pointer-up methods.
     readonly Dictionary<GameObject, (GameObject target, string down, string up)> taps =
         new Dictionary<GameObject, (GameObject, string, string)>();
@@ -35,12 +37,14 @@ public partial class Game
     public void Command(string line)
     {
         var words = line.Trim().Split(' ', 2);
+        if (words[0] != "wait" && !drawn)
+            Draw();
         var name = words.Length > 1 ? words[1] : null;
         switch (words[0])
         {
             case "wait":
                 for (var frames = Math.Round(float.Parse(name, CultureInfo.InvariantCulture) / Host.step); frames > 0 && !Host.quit; frames--)
-                    Host.Frame();
+                    Draw();
                 if (Host.quit)
                     output.WriteLine("quit");
                 break;
@@ -67,6 +71,12 @@ public partial class Game
                 output.WriteLine($"{words[0]}: unknown command (wait S, down/up/tap NAME, enter/exit A B, show [NAME])");
                 break;
         }
+    }
+
+    void Draw()
+    {
+        drawn = true;
+        Host.Frame();
     }
 
     GameObject Find(string name)

@@ -14,6 +14,7 @@ public partial class Game
     void Build(string scene)
     {
         output.WriteLine($"scene: {scene}");
+        drawn = false;
         if (scene == "Splash")
         {
             Add("State", null, typeof(load_variables), typeof(Temp_DontDestroyOnLoad));
@@ -141,7 +142,11 @@ public partial class Game
         state.AddComponent<endless_earn_stars>();
         var spawner = Add("ObstacleSpawner", null, typeof(obstacle_spawner));
         for (var point = 1; point <= 4; point++)
-            spawner.With("spawnPoint" + point, Add("SpawnPoint" + point, null).transform);
+        {
+            var spawnPoint = Add("SpawnPoint" + point, null);
+            spawnPoint.transform.position = new Vector3(60, 2 * point, 0);
+            spawner.With("spawnPoint" + point, spawnPoint.transform);
+        }
         // The obstacles come with their ground pieces, as every collision_reset goes on a fail.
         foreach (var obstacle in new[] { "11", "12", "21", "22", "23", "31", "32", "33", "34", "41", "42", "43" })
         {
