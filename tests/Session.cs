@@ -37,4 +37,14 @@ public class Session
         session.Do("wait 1.1");
         return session;
     }
+
+    // A session that has gone from the menu through the load screen into a map: "Endless", or "Level1" to "Level5".
+    public static Session Playing(string button, params (string key, object value)[] saves)
+    {
+        var session = AtMenu(saves);
+        if (button != "Endless")
+            session.Do("tap Play", "wait 0.1");
+        session.Do("tap " + button, "wait 2.4");
+        return session;
+    }
 }
