@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine, which is not rebuilt: the objects, the MonoBehaviour lifecycle, time,
 // scenes and saves, with only the members the game's scripts call. Host holds the few calls that the
-// program playing the engine's part makes: step a frame, build a loaded scene.
+// program playing the engine's part makes: step a frame, build a loaded scene, keep a prefab out of the scene, start anew.
 using System;
 using System.Collections;
 using System.Collections.Generic;
