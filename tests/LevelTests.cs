@@ -15,7 +15,8 @@ public class LevelTests
         session.Do("exit Feet Ground", "wait 0.2", "tap JumpArea");
         Assert.InRange(poop_jump.timer, 0.39f, 0.41f);
         Assert.Contains("localScale=(0.44, 0.4, 0.44)", session.Show("Player"));
-        Assert.InRange(GameObject.Find("Land").GetComponent<AudioSource>().pitch, 0.95f, 1.5f);
+        var pitch = GameObject.Find("Land").GetComponent<AudioSource>().pitch;
+        Assert.True(pitch >= 0.95f && pitch <= 1.5f && pitch != 1, $"Land pitch {pitch}");
         session.Do("enter Feet Ground");
         Assert.Contains("isPlaying=true", session.Show("Land"));
         session.Do("tap JumpArea");
