@@ -152,7 +152,9 @@ namespace UnityEngine
 
         internal void Resume()
         {
-            foreach (var waiting in routines?.ToList() ?? new List<(IEnumerator, double)>())
+            if (routines == null)
+                return;
+            foreach (var waiting in routines.ToList())
             {
                 if (Host.time < waiting.resumeAt - 1e-4)
                     continue;
