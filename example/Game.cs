@@ -43,7 +43,9 @@ public partial class Game
         switch (words[0])
         {
             case "wait":
-                for (var frames = Math.Round(float.Parse(name, CultureInfo.InvariantCulture) / Host.step); frames > 0 && !Host.quit; frames--)
+                if (!float.TryParse(name, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var seconds))
+                    output.WriteLine($"{name}: not a number of seconds");
+                for (var frames = Math.Round(seconds / Host.step); frames > 0 && !Host.quit; frames--)
                     Draw();
                 if (Host.quit)
                     output.WriteLine("quit");
@@ -59,7 +61,7 @@ public partial class Game
                 break;
             case "enter":
             case "exit":
-                Touch(name.Split(' ', 2), words[0] == "enter" ? "OnTriggerEnter" : "OnTriggerExit");
+                Touch((name ?? "").Split(' ', 2), words[0] == "enter" ? "OnTriggerEnter" : "OnTriggerExit");
                 break;
             case "show":
                 foreach (var obj in name == null ? Host.Objects() : new[] { Find(name) }.Where(o => o != null))
