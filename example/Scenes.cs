@@ -88,8 +88,8 @@ public partial class Game
         Add("Logo", null, typeof(RectTransform), typeof(MM_logo_expand)).With("expandMax", 1f);
         Add("Fade", null, typeof(RectTransform), typeof(CanvasGroup), typeof(MM_fade_in)).With("fadeTime", 2f, "removeRaycast", true);
         Add("Poop", null, typeof(WP_idle_prop));
-        Add("Windmill", null, typeof(WP_rotate)).With("Zaxis", 2f);
-        Add("Coin", null, typeof(Temp_Rotate)).With("Yaxis", 3f);
+        Add("Windmill", null, typeof(WP_rotate)).With("Zaxis", 100f);
+        Add("Coin", null, typeof(Temp_Rotate)).With("Yaxis", 150f);
         Add("TapMessage", null, typeof(RectTransform), typeof(CanvasGroup), typeof(Temp_Fade_Color)).With("divided", 1f);
         Add("Hint", null, typeof(RectTransform), typeof(Temp_Wait_and_Destroy)).With("wait", 3f);
     }

@@ -13,7 +13,7 @@ public class Temp_Rotate : MonoBehaviour
 	public void  Update (){
 		
 		if(!variables.paused)
-			transform.Rotate(Xaxis, Yaxis, Zaxis);
+			transform.Rotate(Xaxis * Time.deltaTime, Yaxis * Time.deltaTime, Zaxis * Time.deltaTime);
 	}
 
 }

@@ -12,6 +12,6 @@ public class WP_rotate : MonoBehaviour
 	public void  Update (){
 		
 		if(!variables.paused)
-			transform.Rotate(Xaxis, Yaxis, Zaxis);
+			transform.Rotate(Xaxis * Time.deltaTime, Yaxis * Time.deltaTime, Zaxis * Time.deltaTime);
 	}
 }
