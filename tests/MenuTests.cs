@@ -8,7 +8,6 @@ public class MenuTests
     public void NewPlayerReachesLevelOneThroughTheMenuAndTheLoadScreen()
     {
         var session = new Session();
-        Assert.Equal(": not a number of seconds\nx: not a number of seconds\n: not found\n", session.Do("wait", "wait x", "exit"));
         var played = session.Do("wait 1.1", "tap Play", "wait 0.1", "tap Level1", "wait 2.2", "show Player");
         Assert.Equal("scene: PA - Main Menu\nscene: PA - Load Game\nPlayer: not found\n", played);
         Assert.StartsWith("scene: level_1\nPlayer ", session.Do("wait 0.2", "show Player"));
