@@ -17,9 +17,7 @@ public class confetti_spawner : MonoBehaviour
 
     public virtual void Update()
     {
-        bool levelComplete = true;
-
-        if (variables.failed == levelComplete && spawConfetti == false)
+        if (variables.failed && spawConfetti == false)
         {
             var newConfetti = Instantiate(confetti, confettiSpawner.position, confettiSpawner.rotation);
             spawConfetti = true;

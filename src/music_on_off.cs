@@ -24,9 +24,7 @@ public class music_on_off : MonoBehaviour
 
     public virtual void MusicOn()
     {
-        bool levelComplete = true;
-
-        if (this.onSound == levelComplete && this.touched != true)
+        if (this.onSound && this.touched != true)
         {
             GameObject.Find("Toggle").GetComponent<AudioSource>().Play();
 

@@ -9,9 +9,7 @@ public class music_toggle_icon : MonoBehaviour
 
     public virtual void Update()
     {
-        bool levelComplete = true;
-
-        if (this.on == levelComplete)
+        if (this.on)
         {
             if (variables.music == true)
             {
@@ -26,7 +24,7 @@ public class music_toggle_icon : MonoBehaviour
                 this.GetComponent<CanvasGroup>().blocksRaycasts = false;
             }
         }
-        if (this.off == levelComplete)
+        if (this.off)
         {
             if (variables.music == false)
             {

@@ -13,14 +13,12 @@ public class obstacle_movement : MonoBehaviour
 
     public virtual void Update()
     {
-        bool level_complete = true;
-
-        if (variables.finished != level_complete)
+        if (!variables.finished)
         {
             transform.position = new Vector3(transform.position.x - Time.deltaTime * speed, transform.position.y, transform.position.z);
         }
 
-        if (power_up_variables.slowMotion == level_complete)
+        if (power_up_variables.slowMotion)
         {
             speed = 15;
         }

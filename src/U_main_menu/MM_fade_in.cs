@@ -8,22 +8,20 @@ public class MM_fade_in : MonoBehaviour
 
     public virtual void Update()
     {
-        bool levelComplete = true;
-
         this.GetComponent<CanvasGroup>().alpha = this.fadeTime / 2;
         if (load_variables.startUp == false)
         {
             if (this.fadeTime > 0)
                 this.fadeTime -= Time.deltaTime;
 
-            if (this.fadeTime <= 0 && this.removeRaycast == levelComplete)
+            if (this.fadeTime <= 0 && this.removeRaycast)
             {
                 this.GetComponent<CanvasGroup>().interactable = false;
                 this.GetComponent<CanvasGroup>().blocksRaycasts = false;
                 load_variables.startUp = true;
             }
         }
-        if (load_variables.startUp == levelComplete)
+        if (load_variables.startUp)
         {
             Object.Destroy(this.gameObject);
         }

@@ -22,9 +22,7 @@ public class MM_stars_text : MonoBehaviour
 
     public virtual void Update()
     {
-        bool levelComplete = true;
-
-        if (this.one == levelComplete)
+        if (this.one)
         {
             if (variables.stars1 == 0)
             {
@@ -45,7 +43,7 @@ public class MM_stars_text : MonoBehaviour
         }
         else
         {
-            if (this.two == levelComplete)
+            if (this.two)
             {
                 if (variables.stars2 == 0)
                 {
@@ -66,7 +64,7 @@ public class MM_stars_text : MonoBehaviour
             }
             else
             {
-                if (this.three == levelComplete)
+                if (this.three)
                 {
                     if (variables.stars3 == 0)
                     {
@@ -87,7 +85,7 @@ public class MM_stars_text : MonoBehaviour
                 }
                 else
                 {
-                    if (this.four == levelComplete)
+                    if (this.four)
                     {
                         if (variables.stars4 == 0)
                         {
@@ -108,7 +106,7 @@ public class MM_stars_text : MonoBehaviour
                     }
                     else
                     {
-                        if (this.five == levelComplete)
+                        if (this.five)
                         {
                             if (variables.stars5 == 0)
                             {
@@ -129,7 +127,7 @@ public class MM_stars_text : MonoBehaviour
                         }
                         else
                         {
-                            if (this.six == levelComplete)
+                            if (this.six)
                             {
                                 if (variables.stars6 == 0)
                                 {
@@ -150,7 +148,7 @@ public class MM_stars_text : MonoBehaviour
                             }
                             else
                             {
-                                if (this.seven == levelComplete)
+                                if (this.seven)
                                 {
                                     if (variables.stars7 == 0)
                                     {
@@ -171,7 +169,7 @@ public class MM_stars_text : MonoBehaviour
                                 }
                                 else
                                 {
-                                    if (this.eight == levelComplete)
+                                    if (this.eight)
                                     {
                                         if (variables.stars8 == 0)
                                         {
@@ -192,7 +190,7 @@ public class MM_stars_text : MonoBehaviour
                                     }
                                     else
                                     {
-                                        if (this.nine == levelComplete)
+                                        if (this.nine)
                                         {
                                             if (variables.stars9 == 0)
                                             {
@@ -213,7 +211,7 @@ public class MM_stars_text : MonoBehaviour
                                         }
                                         else
                                         {
-                                            if (this.ten == levelComplete)
+                                            if (this.ten)
                                             {
                                                 if (variables.stars10 == 0)
                                                 {
@@ -234,7 +232,7 @@ public class MM_stars_text : MonoBehaviour
                                             }
                                             else
                                             {
-                                                if (this.eleven == levelComplete)
+                                                if (this.eleven)
                                                 {
                                                     if (variables.stars11 == 0)
                                                     {
@@ -255,7 +253,7 @@ public class MM_stars_text : MonoBehaviour
                                                 }
                                                 else
                                                 {
-                                                    if (this.twelve == levelComplete)
+                                                    if (this.twelve)
                                                     {
                                                         if (variables.stars12 == 0)
                                                         {
@@ -276,7 +274,7 @@ public class MM_stars_text : MonoBehaviour
                                                     }
                                                     else
                                                     {
-                                                        if (this.thirteen == levelComplete)
+                                                        if (this.thirteen)
                                                         {
                                                             if (variables.stars13 == 0)
                                                             {
@@ -297,7 +295,7 @@ public class MM_stars_text : MonoBehaviour
                                                         }
                                                         else
                                                         {
-                                                            if (this.fourteen == levelComplete)
+                                                            if (this.fourteen)
                                                             {
                                                                 if (variables.stars14 == 0)
                                                                 {
@@ -318,7 +316,7 @@ public class MM_stars_text : MonoBehaviour
                                                             }
                                                             else
                                                             {
-                                                                if (this.fifteen == levelComplete)
+                                                                if (this.fifteen)
                                                                 {
                                                                     if (variables.stars15 == 0)
                                                                     {

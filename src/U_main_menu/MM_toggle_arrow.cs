@@ -9,9 +9,7 @@ public class MM_toggle_arrow : MonoBehaviour
 
     public virtual void Update()
     {
-        bool levelComplete = true;
-
-        if (this.next == levelComplete)
+        if (this.next)
         {
             if (variables.currentPage < this.pageLimit)
             {
@@ -26,7 +24,7 @@ public class MM_toggle_arrow : MonoBehaviour
                 this.GetComponent<CanvasGroup>().blocksRaycasts = false;
             }
         }
-        if (this.prev == levelComplete)
+        if (this.prev)
         {
             if (variables.currentPage > 1)
             {

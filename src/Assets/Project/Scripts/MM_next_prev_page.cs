@@ -25,8 +25,7 @@ public class MM_next_prev_page : MonoBehaviour
 
     public virtual void ArrowPress()
     {
-        bool g = true;
-        if (next == g && !pressed)
+        if (next && !pressed)
         {
             GetComponent<RectTransform>().sizeDelta = new Vector2(116, 130);
             pressAudio.Play();
@@ -34,7 +33,7 @@ public class MM_next_prev_page : MonoBehaviour
             released = false;
             pressed = true;
         }
-        if (prev == g && !pressed)
+        if (prev && !pressed)
         {
             GetComponent<RectTransform>().sizeDelta = new Vector2(116, 130);
             pressAudio.Play();

@@ -7,16 +7,14 @@ public class collision_reset_old : MonoBehaviour {
   public bool grounded;
   public float pitcher = 1;
   public virtual void Start() {
-    bool g = true;
-    if(obstacle == g) {
+    if(obstacle) {
       grounded = false;
     } else {
       grounded = true;
     }
   }
   public virtual void OnTriggerEnter(Collider info1) {
-    bool g = true;
-    if(obstacle == g && info1.tag == "PlayerPoop") {
+    if(obstacle && info1.tag == "PlayerPoop") {
       camera_movement.x = -657.19f;
       camera_movement.y = -3.94f;
       camera_movement.z = -15.4f;
@@ -41,11 +39,10 @@ public class collision_reset_old : MonoBehaviour {
     }
   }
   public virtual void OnTriggerExit(Collider info2) {
-    bool g = true;
     if(info2.tag == "PlayerPoop") {
       collided = false;
     }
-    if(info2.tag == "JumpTrigger" && grounded == g) {
+    if(info2.tag == "JumpTrigger" && grounded) {
       pitcher = global::UnityEngine.Random.Range(0.95f, 1.5f);
       GameObject.Find("Land").GetComponent<AudioSource>().pitch = pitcher;
       grounded = false;

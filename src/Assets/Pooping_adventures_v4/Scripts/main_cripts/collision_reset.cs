@@ -9,23 +9,20 @@ public class collision_reset : MonoBehaviour {
   public Animation anim;
   public float pitcher = 1;
   public virtual void Start() {
-    bool g = true;
     anim = GameObject.Find("SceneryBack").GetComponent<Animation>();
-    if(obstacle == g) {
+    if(obstacle) {
       grounded = false;
     } else {
       grounded = true;
     }
   }
   public virtual void Update() {
-    bool g = true;
-    if(variables.failed == g) {
+    if(variables.failed) {
       global::UnityEngine.Object.Destroy(gameObject);
     }
   }
   public virtual void OnTriggerEnter(Collider info1) {
-    bool g = true;
-    if(obstacle == g && info1.tag == "PlayerPoop" && !collided) {
+    if(obstacle && info1.tag == "PlayerPoop" && !collided) {
       GameObject.Find("Death").GetComponent<AudioSource>().Play();
       GameObject.Find("Main Camera").GetComponent<Animation>().Play();
       GameObject.Find("PowerJump").GetComponent<AudioSource>().Stop();
@@ -84,11 +81,10 @@ public class collision_reset : MonoBehaviour {
     }
   }
   public virtual void OnTriggerExit(Collider info2) {
-    bool g = true;
     if(info2.tag == "PlayerPoop") {
       collided = false;
     }
-    if(info2.tag == "JumpTrigger" && grounded == g) {
+    if(info2.tag == "JumpTrigger" && grounded) {
       pitcher = global::UnityEngine.Random.Range(0.95f, 1.5f);
       GameObject.Find("Land").GetComponent<AudioSource>().pitch = pitcher;
       grounded = false;

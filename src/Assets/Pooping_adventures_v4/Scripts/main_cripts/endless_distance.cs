@@ -8,14 +8,13 @@ public class endless_distance : MonoBehaviour {
   public bool best;
   public bool last;
   public virtual void Update() {
-    bool g = true;
-    if(current == g) {
+    if(current) {
       GetComponent<Text>().text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, variables.distance.ToString("F0")), "m");
     }
-    if(best == g) {
+    if(best) {
       GetComponent<Text>().text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, variables.bestDistance.ToString("F0")), "m");
     }
-    if(last == g) {
+    if(last) {
       GetComponent<Text>().text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, variables.lastDistance.ToString("F0")), "m");
     }
   }

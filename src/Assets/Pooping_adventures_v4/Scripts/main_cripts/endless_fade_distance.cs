@@ -6,14 +6,13 @@ public class endless_fade_distance : MonoBehaviour {
   public bool newBest;
   public bool start;
   public virtual void Update() {
-    bool g = true;
-    if(last == g) {
+    if(last) {
       GetComponent<CanvasGroup>().alpha = variables.showCurrent;
     }
-    if(newBest == g) {
+    if(newBest) {
       GetComponent<CanvasGroup>().alpha = variables.showBest;
     }
-    if(start == g) {
+    if(start) {
       GetComponent<CanvasGroup>().alpha = variables.showStart;
     }
   }

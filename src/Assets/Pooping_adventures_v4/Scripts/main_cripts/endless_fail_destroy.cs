@@ -3,8 +3,7 @@ using UnityEngine;
 [System.Serializable]
 public class endless_fail_destroy : MonoBehaviour {
   public virtual void Update() {
-    bool g = true;
-    if(variables.failed == g) {
+    if(variables.failed) {
       global::UnityEngine.Object.Destroy(gameObject);
     }
   }

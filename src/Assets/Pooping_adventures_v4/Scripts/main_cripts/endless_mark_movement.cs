@@ -10,8 +10,7 @@ public class endless_mark_movement : MonoBehaviour {
     removeTimer = 3;
   }
   public virtual void Update() {
-    bool q = true;
-    if(!variables.finished && variables.newBest == q) {
+    if(!variables.finished && variables.newBest) {
       float g = transform.position.x - global::UnityEngine.Time.deltaTime * speed;
       global::UnityEngine.Vector3 h = transform.position;
       float j;
@@ -23,7 +22,7 @@ public class endless_mark_movement : MonoBehaviour {
     if(!(removeTimer > 0)) {
       global::UnityEngine.Object.Destroy(gameObject);
     }
-    if(power_up_variables.slowMotion == q) {
+    if(power_up_variables.slowMotion) {
       speed = 15;
     } else {
       speed = 30;

@@ -3,8 +3,7 @@ using UnityEngine;
 [System.Serializable]
 public class finish_toggle_hud : MonoBehaviour {
   public virtual void Update() {
-    bool g = true;
-    if(variables.finished == g) {
+    if(variables.finished) {
       GetComponent<CanvasGroup>().alpha = 1f;
       GetComponent<CanvasGroup>().interactable = true;
       GetComponent<CanvasGroup>().blocksRaycasts = true;

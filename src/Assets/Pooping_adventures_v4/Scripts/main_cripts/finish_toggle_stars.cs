@@ -7,11 +7,10 @@ public class finish_toggle_stars : MonoBehaviour {
   public bool played;
   public float timer;
   public virtual void Update() {
-    bool g = true;
     if(!(timer <= 0)) {
       GetComponent<RawImage>().color = new Color32((byte) 219, (byte) 216, (byte) 105, (byte) 60);
     }
-    if(variables.finished == g) {
+    if(variables.finished) {
       if(!(timer <= 0)) {
         timer -= global::UnityEngine.Time.deltaTime;
       }

@@ -3,8 +3,7 @@ using UnityEngine;
 [System.Serializable]
 public class music_filter : MonoBehaviour {
   public virtual void Update() {
-    bool g = true;
-    if(power_up_variables.slowMotion == g) {
+    if(power_up_variables.slowMotion) {
       GetComponent<AudioLowPassFilter>().enabled = true;
     } else {
       GetComponent<AudioLowPassFilter>().enabled = false;

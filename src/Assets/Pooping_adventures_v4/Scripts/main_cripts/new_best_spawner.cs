@@ -11,8 +11,7 @@ public class new_best_spawner : MonoBehaviour {
     spawnTimer = 0;
   }
   public virtual void Update() {
-    bool g = true;
-    if(variables.failed == g) {
+    if(variables.failed) {
       spawnedNewMark = false;
       spawnTimer = 0.2f;
     }

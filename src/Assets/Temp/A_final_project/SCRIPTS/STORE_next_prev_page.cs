@@ -21,9 +21,8 @@ public class STORE_next_prev_page : MonoBehaviour
 	public void  Start (){pressAudio = GameObject.Find("Toggle").GetComponent<AudioSource>();}
 	
 	public void  ArrowPress (){
-		var isTrue = true;
 		
-		if(next == isTrue && !pressed){
+		if(next && !pressed){
 			GetComponent<RectTransform>().sizeDelta = new Vector2(116, 130);
 			pressAudio.Play();
 			variables.currentSkin++;
@@ -31,7 +30,7 @@ public class STORE_next_prev_page : MonoBehaviour
 			pressed = true;
 		}
 		
-		if(prev == isTrue && !pressed){
+		if(prev && !pressed){
 			GetComponent<RectTransform>().sizeDelta = new Vector2(116, 130);
 			pressAudio.Play();
 			variables.currentSkin--;

@@ -12,9 +12,8 @@ public class STORE_toggle_arrow : MonoBehaviour
 	public int pageLimit;
 	
 	public void  Update (){
-		var isTrue = true;
 		
-		if(next == isTrue){
+		if(next){
 			
 			if(variables.currentSkin < pageLimit){
 				GetComponent<CanvasGroup>().alpha = 1;
@@ -29,7 +28,7 @@ public class STORE_toggle_arrow : MonoBehaviour
 			}
 		}
 		
-		if(prev == isTrue){
+		if(prev){
 			
 			if(variables.currentSkin > 0){
 				GetComponent<CanvasGroup>().alpha = 1;

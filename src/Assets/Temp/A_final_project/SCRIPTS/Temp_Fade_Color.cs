@@ -19,7 +19,6 @@ public class Temp_Fade_Color : MonoBehaviour
 	}
 	
 	public void  Update (){
-		var isTrue = true;
 		
 		GetComponent<CanvasGroup>().alpha = fade/divided;
 		
@@ -33,10 +32,10 @@ public class Temp_Fade_Color : MonoBehaviour
 			up = false;
 		}
 		
-		if(up == isTrue)
+		if(up)
 			fade += Time.deltaTime;
 		
-		if(down == isTrue)
+		if(down)
 			fade -= Time.deltaTime;
 	}
 }

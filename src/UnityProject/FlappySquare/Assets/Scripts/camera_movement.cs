@@ -33,8 +33,6 @@ public class camera_movement : MonoBehaviour
 
     public virtual void Update()
     {
-        bool slows_down = true;
-
 		//transform position of the camera
 		transform.position = new Vector3(x, y, z);
 		
@@ -43,7 +41,7 @@ public class camera_movement : MonoBehaviour
 		
 		//if slow motion power up is on, make/keep camera speed at 15
 		//(15 is the speed of the character that slows to half)
-		if (power_up_variables.slowMotion == slows_down)
+		if (power_up_variables.slowMotion)
 			speed = 15;
 		else
 			speed = 30;
