@@ -6,9 +6,9 @@ public class FPS : MonoBehaviour {
   public float fpsTimer = 1;
   public float fps;
   public virtual void Update() {
-    fpsTimer -= global::UnityEngine.Time.deltaTime;
+    fpsTimer -= Time.deltaTime;
     if(!(fpsTimer > 0)) {
-      fps = 1f / global::UnityEngine.Time.deltaTime;
+      fps = 1f / Time.deltaTime;
       fpsTimer = 1;
     }
     GetComponent<Text>().text = string.Empty + fps.ToString("F0");

@@ -43,7 +43,7 @@ public class collision_reset_old : MonoBehaviour {
       collided = false;
     }
     if(info2.tag == "JumpTrigger" && grounded) {
-      pitcher = global::UnityEngine.Random.Range(0.95f, 1.5f);
+      pitcher = Random.Range(0.95f, 1.5f);
       GameObject.Find("Land").GetComponent<AudioSource>().pitch = pitcher;
       grounded = false;
     }

@@ -7,9 +7,9 @@ public class obstacle_destroy : MonoBehaviour {
     wait = 10;
   }
   public virtual void Update() {
-    wait -= global::UnityEngine.Time.deltaTime;
+    wait -= Time.deltaTime;
     if(!(wait > 0)) {
-      global::UnityEngine.Object.Destroy(gameObject);
+      Destroy(gameObject);
     }
   }
 }

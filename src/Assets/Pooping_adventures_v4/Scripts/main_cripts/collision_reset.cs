@@ -18,7 +18,7 @@ public class collision_reset : MonoBehaviour {
   }
   public virtual void Update() {
     if(variables.failed) {
-      global::UnityEngine.Object.Destroy(gameObject);
+      Destroy(gameObject);
     }
   }
   public virtual void OnTriggerEnter(Collider info1) {
@@ -85,7 +85,7 @@ public class collision_reset : MonoBehaviour {
       collided = false;
     }
     if(info2.tag == "JumpTrigger" && grounded) {
-      pitcher = global::UnityEngine.Random.Range(0.95f, 1.5f);
+      pitcher = Random.Range(0.95f, 1.5f);
       GameObject.Find("Land").GetComponent<AudioSource>().pitch = pitcher;
       grounded = false;
     }

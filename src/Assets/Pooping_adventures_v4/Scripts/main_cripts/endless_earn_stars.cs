@@ -19,9 +19,9 @@ public class endless_earn_stars : MonoBehaviour {
   }
   public virtual void Update() {
     if(!variables.paused) {
-      timer -= global::UnityEngine.Time.deltaTime;
+      timer -= Time.deltaTime;
       if(!(showAdded <= 0)) {
-        showAdded -= global::UnityEngine.Time.deltaTime;
+        showAdded -= Time.deltaTime;
       }
     }
     if(!(timer > 0)) {

@@ -4,7 +4,7 @@ using UnityEngine;
 public class endless_fail_destroy : MonoBehaviour {
   public virtual void Update() {
     if(variables.failed) {
-      global::UnityEngine.Object.Destroy(gameObject);
+      Destroy(gameObject);
     }
   }
 }

@@ -11,16 +11,13 @@ public class endless_mark_movement : MonoBehaviour {
   }
   public virtual void Update() {
     if(!variables.finished && variables.newBest) {
-      float g = transform.position.x - global::UnityEngine.Time.deltaTime * speed;
-      global::UnityEngine.Vector3 h = transform.position;
-      float j;
-      h.x = j = g;
-      global::UnityEngine.Vector3 k;
-      transform.position = k = h;
-      removeTimer -= global::UnityEngine.Time.deltaTime;
+      Vector3 position = transform.position;
+      position.x -= Time.deltaTime * speed;
+      transform.position = position;
+      removeTimer -= Time.deltaTime;
     }
     if(!(removeTimer > 0)) {
-      global::UnityEngine.Object.Destroy(gameObject);
+      Destroy(gameObject);
     }
     if(power_up_variables.slowMotion) {
       speed = 15;

@@ -9,7 +9,7 @@ public class fade_in_game : MonoBehaviour {
   public virtual void Update() {
     GetComponent<CanvasGroup>().alpha = timer / 2;
     if(!(timer <= 0)) {
-      timer -= global::UnityEngine.Time.deltaTime;
+      timer -= Time.deltaTime;
     }
   }
 }

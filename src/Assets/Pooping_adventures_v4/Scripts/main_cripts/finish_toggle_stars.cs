@@ -12,7 +12,7 @@ public class finish_toggle_stars : MonoBehaviour {
     }
     if(variables.finished) {
       if(!(timer <= 0)) {
-        timer -= global::UnityEngine.Time.deltaTime;
+        timer -= Time.deltaTime;
       }
       if(!(timer > 0)) {
         if(variables.stars >= starNumber) {

@@ -17,11 +17,11 @@ public class new_best_spawner : MonoBehaviour {
     }
     if(!variables.paused) {
       if(!(spawnTimer <= 0)) {
-        spawnTimer -= global::UnityEngine.Time.deltaTime;
+        spawnTimer -= Time.deltaTime;
       }
     }
     if(!(spawnTimer > 0) && !spawnedNewMark) {
-      GameObject h = (GameObject) global::UnityEngine.Object.Instantiate(newBestPrefab, spawnPoint.position, spawnPoint.rotation);
+      GameObject h = (GameObject) Instantiate(newBestPrefab, spawnPoint.position, spawnPoint.rotation);
       spawnedNewMark = true;
     }
     if(!(variables.bestDistance <= 0) && !(variables.distance < variables.bestDistance - 1) && !variables.newBest) {
