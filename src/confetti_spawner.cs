@@ -19,7 +19,7 @@ public class confetti_spawner : MonoBehaviour
     {
         if (variables.failed && spawConfetti == false)
         {
-            var newConfetti = Instantiate(confetti, confettiSpawner.position, confettiSpawner.rotation);
+            Instantiate(confetti, confettiSpawner.position, confettiSpawner.rotation);
             spawConfetti = true;
         }
     }

@@ -23,7 +23,7 @@ public class scenery_spawner : MonoBehaviour
         {
             if (!spawned)
             {
-                var newBush = Instantiate(bushPrefab, bushSpawnPoint.position, bushSpawnPoint.rotation);
+                Instantiate(bushPrefab, bushSpawnPoint.position, bushSpawnPoint.rotation);
                 spawned = true;
             }
 

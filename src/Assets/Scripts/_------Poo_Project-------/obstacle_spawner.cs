@@ -68,7 +68,7 @@ public class obstacle_spawner : MonoBehaviour {
 				if (setObstacle1 == 1) {
 
 					if (spawned == false) {
-						GameObject temp1 = Instantiate (obstacle11, spawnPoint1.position, spawnPoint1.rotation) as GameObject;
+						Instantiate (obstacle11, spawnPoint1.position, spawnPoint1.rotation);
 						spawned = true;
 					}
 
@@ -80,7 +80,7 @@ public class obstacle_spawner : MonoBehaviour {
 					spawned = false;
 				} else if (setObstacle1 == 2) {
 					if (spawned == false) {
-						GameObject temp2 = Instantiate (obstacle11, spawnPoint1.position, spawnPoint1.rotation) as GameObject;
+						Instantiate (obstacle11, spawnPoint1.position, spawnPoint1.rotation);
 						spawned = true;
 					}
 
@@ -94,7 +94,7 @@ public class obstacle_spawner : MonoBehaviour {
 
 				} else if (setObstacle1 == 3) {
 					if (spawned == false) {
-						GameObject temp3 = Instantiate (obstacle12, spawnPoint1.position, spawnPoint1.rotation) as GameObject;
+						Instantiate (obstacle12, spawnPoint1.position, spawnPoint1.rotation);
 						spawned = true;
 					}
 
@@ -106,7 +106,7 @@ public class obstacle_spawner : MonoBehaviour {
 					spawned = false;
 				} else if (setObstacle1 == 4) {
 					if (spawned == false) {
-						GameObject temp4 = Instantiate (obstacle11, spawnPoint1.position, spawnPoint1.rotation) as GameObject;
+						Instantiate (obstacle11, spawnPoint1.position, spawnPoint1.rotation);
 						spawned = true;
 					}
 
@@ -120,7 +120,7 @@ public class obstacle_spawner : MonoBehaviour {
 
 				} else if (setObstacle1 == 5) {
 					if (spawned == false) {
-						GameObject temp5 = Instantiate (obstacle12, spawnPoint1.position, spawnPoint1.rotation) as GameObject;
+						Instantiate (obstacle12, spawnPoint1.position, spawnPoint1.rotation);
 						spawned = true;
 					}
 
@@ -137,7 +137,7 @@ public class obstacle_spawner : MonoBehaviour {
 
 				if (setObstacle2 == 1) {
 					if (spawned == false) {
-						GameObject temp6 = Instantiate (obstacle21, spawnPoint2.position, spawnPoint2.rotation) as GameObject;
+						Instantiate (obstacle21, spawnPoint2.position, spawnPoint2.rotation);
 						spawned = true;
 					}
 
@@ -150,7 +150,7 @@ public class obstacle_spawner : MonoBehaviour {
 					spawned = false;
 				} else if (setObstacle2 == 2) {
 					if (spawned == false) {
-						GameObject temp7 = Instantiate (obstacle22, spawnPoint2.position, spawnPoint2.rotation) as GameObject;
+						Instantiate (obstacle22, spawnPoint2.position, spawnPoint2.rotation);
 						spawned = true;
 					}
 
@@ -163,7 +163,7 @@ public class obstacle_spawner : MonoBehaviour {
 					spawned = false;
 				} else if (setObstacle2 == 3) {
 					if (spawned == false) {
-						GameObject temp8 = Instantiate (obstacle23, spawnPoint2.position, spawnPoint2.rotation) as GameObject;
+						Instantiate (obstacle23, spawnPoint2.position, spawnPoint2.rotation);
 						spawned = true;
 					}
 
@@ -180,7 +180,7 @@ public class obstacle_spawner : MonoBehaviour {
 
 				if (setObstacle3 == 1) {
 					if (spawned == false) {
-						GameObject temp9 = Instantiate (obstacle31, spawnPoint3.position, spawnPoint3.rotation) as GameObject;
+						Instantiate (obstacle31, spawnPoint3.position, spawnPoint3.rotation);
 						spawned = true;
 					}
 
@@ -193,7 +193,7 @@ public class obstacle_spawner : MonoBehaviour {
 					spawned = false;
 				} else if (setObstacle3 == 2) {
 					if (spawned == false) {
-						GameObject temp10 = Instantiate (obstacle32, spawnPoint3.position, spawnPoint3.rotation) as GameObject;
+						Instantiate (obstacle32, spawnPoint3.position, spawnPoint3.rotation);
 						spawned = true;
 					}
 
@@ -207,7 +207,7 @@ public class obstacle_spawner : MonoBehaviour {
 
 				} else if (setObstacle3 == 3) {
 					if (spawned == false) {
-						GameObject temp11 = Instantiate (obstacle33, spawnPoint3.position, spawnPoint3.rotation) as GameObject;
+						Instantiate (obstacle33, spawnPoint3.position, spawnPoint3.rotation);
 						spawned = true;
 					}
 
@@ -220,7 +220,7 @@ public class obstacle_spawner : MonoBehaviour {
 					spawned = false;
 				} else if (setObstacle3 == 4) {
 					if (spawned == false) {
-						GameObject temp12 = Instantiate (obstacle34, spawnPoint3.position, spawnPoint3.rotation) as GameObject;
+						Instantiate (obstacle34, spawnPoint3.position, spawnPoint3.rotation);
 						spawned = true;
 					}
 
@@ -238,7 +238,7 @@ public class obstacle_spawner : MonoBehaviour {
 
 				if (setObstacle4 == 1) {
 					if (spawned == false) {
-						GameObject temp13 = Instantiate (obstacle41, spawnPoint4.position, spawnPoint1.rotation) as GameObject;
+						Instantiate (obstacle41, spawnPoint4.position, spawnPoint1.rotation);
 						spawned = true;
 					}
 
@@ -251,7 +251,7 @@ public class obstacle_spawner : MonoBehaviour {
 					spawned = false;
 				} else if (setObstacle4 == 2) {
 					if (spawned == false) {
-						GameObject temp14 = Instantiate (obstacle42, spawnPoint4.position, spawnPoint1.rotation) as GameObject;
+						Instantiate (obstacle42, spawnPoint4.position, spawnPoint1.rotation);
 						spawned = true;
 					}
 
@@ -264,7 +264,7 @@ public class obstacle_spawner : MonoBehaviour {
 					spawned = false;
 				} else if (setObstacle4 == 3) {
 					if (spawned == false) {
-						GameObject temp15 = Instantiate (obstacle43, spawnPoint4.position, spawnPoint1.rotation) as GameObject;
+						Instantiate (obstacle43, spawnPoint4.position, spawnPoint1.rotation);
 						spawned = true;
 					}
 

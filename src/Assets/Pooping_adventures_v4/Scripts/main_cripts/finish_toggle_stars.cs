@@ -8,7 +8,7 @@ public class finish_toggle_stars : MonoBehaviour {
   public float timer;
   public virtual void Update() {
     if(!(timer <= 0)) {
-      GetComponent<RawImage>().color = new Color32((byte) 219, (byte) 216, (byte) 105, (byte) 60);
+      GetComponent<RawImage>().color = new Color32(219, 216, 105, 60);
     }
     if(variables.finished) {
       if(!(timer <= 0)) {
@@ -16,13 +16,13 @@ public class finish_toggle_stars : MonoBehaviour {
       }
       if(!(timer > 0)) {
         if(variables.stars >= starNumber) {
-          GetComponent<RawImage>().color = new Color32((byte) 219, (byte) 216, (byte) 105, (byte) 210);
+          GetComponent<RawImage>().color = new Color32(219, 216, 105, 210);
           if(!played) {
             GameObject.Find("Stars").GetComponent<AudioSource>().Play();
             played = true;
           }
         } else {
-          GetComponent<RawImage>().color = new Color32((byte) 219, (byte) 216, (byte) 105, (byte) 60);
+          GetComponent<RawImage>().color = new Color32(219, 216, 105, 60);
         }
       }
     }

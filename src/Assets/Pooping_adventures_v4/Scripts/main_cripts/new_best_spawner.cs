@@ -21,7 +21,7 @@ public class new_best_spawner : MonoBehaviour {
       }
     }
     if(!(spawnTimer > 0) && !spawnedNewMark) {
-      GameObject h = (GameObject) Instantiate(newBestPrefab, spawnPoint.position, spawnPoint.rotation);
+      Instantiate(newBestPrefab, spawnPoint.position, spawnPoint.rotation);
       spawnedNewMark = true;
     }
     if(!(variables.bestDistance <= 0) && !(variables.distance < variables.bestDistance - 1) && !variables.newBest) {
