@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using System;
-using Boo.Lang;
 using UnityEngine.UI;
 
 [System.Serializable]

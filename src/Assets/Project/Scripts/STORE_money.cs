@@ -1,8 +1,6 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using System;
-using Boo.Lang;
-using Boo.Lang.Runtime;
 using UnityEngine.UI;
 
 [System.Serializable]
@@ -14,7 +12,7 @@ public class STORE_money : MonoBehaviour
 
     public virtual void Update()
     {
-        GetComponent<Text>().text = RuntimeServices.op_Addition(string.Empty, (object)variables.money);
+        GetComponent<Text>().text = variables.money.ToString();
     }
 
     public virtual void Main()

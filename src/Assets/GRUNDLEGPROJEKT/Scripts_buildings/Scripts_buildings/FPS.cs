@@ -11,6 +11,6 @@ public class FPS : MonoBehaviour {
       fps = 1f / Time.deltaTime;
       fpsTimer = 1;
     }
-    GetComponent<Text>().text = string.Empty + fps.ToString("F0");
+    GetComponent<Text>().text = fps.ToString("F0");
   }
 }

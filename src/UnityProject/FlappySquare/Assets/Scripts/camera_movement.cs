@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using System;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class camera_movement : MonoBehaviour
