@@ -7,7 +7,7 @@ using UnityEngine.UI;
 public class MM_level_3 : MonoBehaviour
 {
     public bool pressed;
-    public bool released;
+    public bool released = true;
     public AudioSource pressAudio;
     public AudioSource releAudio;
     public string setMapName;
@@ -15,11 +15,6 @@ public class MM_level_3 : MonoBehaviour
     public GameObject number1;
     public GameObject number2;
     public GameObject number3;
-
-    public MM_level_3()
-    {
-        released = true;
-    }
 
     public virtual void Start()
     {
@@ -57,9 +52,5 @@ public class MM_level_3 : MonoBehaviour
             SceneManager.LoadScene("PA - Load Game");
             released = true;
         }
-    }
-
-    public virtual void Main()
-    {
     }
 }

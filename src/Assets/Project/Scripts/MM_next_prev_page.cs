@@ -7,15 +7,10 @@ using UnityEngine.UI;
 public class MM_next_prev_page : MonoBehaviour
 {
     public bool pressed;
-    public bool released;
+    public bool released = true;
     public AudioSource pressAudio;
     public bool next;
     public bool prev;
-
-    public MM_next_prev_page()
-    {
-        released = true;
-    }
 
     public virtual void Start()
     {
@@ -50,9 +45,5 @@ public class MM_next_prev_page : MonoBehaviour
             pressed = false;
             released = true;
         }
-    }
-
-    public virtual void Main()
-    {
     }
 }

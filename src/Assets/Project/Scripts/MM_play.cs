@@ -7,14 +7,9 @@ using UnityEngine.UI;
 public class MM_play : MonoBehaviour
 {
     public bool pressed;
-    public bool released;
+    public bool released = true;
     public AudioSource pressAudio;
     public AudioSource releAudio;
-
-    public MM_play()
-    {
-        released = true;
-    }
 
     public virtual void Start()
     {
@@ -44,9 +39,5 @@ public class MM_play : MonoBehaviour
             pressed = false;
             released = true;
         }
-    }
-
-    public virtual void Main()
-    {
     }
 }

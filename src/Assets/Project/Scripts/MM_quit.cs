@@ -9,14 +9,9 @@ using UnityEngine.UI;
 public class MM_quit : MonoBehaviour
 {
     public bool pressed;
-    public bool released;
+    public bool released = true;
     public AudioSource pressAudio;
     public AudioSource releAudio;
-
-    public MM_quit()
-    {
-        released = true;
-    }
 
     public virtual void Start()
     {
@@ -51,9 +46,5 @@ public class MM_quit : MonoBehaviour
             pressed = false;
             released = true;
         }
-    }
-
-    public virtual void Main()
-    {
     }
 }

@@ -6,10 +6,6 @@ using UnityEngine.UI;
 [System.Serializable]
 public class STORE_buy_toggle : MonoBehaviour
 {
-    public STORE_buy_toggle()
-    {
-    }
-
     public virtual void Update()
     {
         if (variables.currentSkin == 0)
@@ -210,9 +206,5 @@ public class STORE_buy_toggle : MonoBehaviour
                 GetComponent<CanvasGroup>().blocksRaycasts = false;
             }
         }
-    }
-
-    public virtual void Main()
-    {
     }
 }

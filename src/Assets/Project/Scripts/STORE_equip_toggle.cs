@@ -6,10 +6,6 @@ using UnityEngine.UI;
 [System.Serializable]
 public class STORE_equip_toggle : MonoBehaviour
 {
-    public STORE_equip_toggle()
-    {
-    }
-
     public virtual void Update()
     {
         if (variables.currentSkin == 0)
@@ -219,9 +215,5 @@ public class STORE_equip_toggle : MonoBehaviour
                 GetComponent<CanvasGroup>().blocksRaycasts = false;
             }
         }
-    }
-
-    public virtual void Main()
-    {
     }
 }

@@ -6,16 +6,8 @@ using UnityEngine.UI;
 [System.Serializable]
 public class STORE_money : MonoBehaviour
 {
-    public STORE_money()
-    {
-    }
-
     public virtual void Update()
     {
         GetComponent<Text>().text = variables.money.ToString();
-    }
-
-    public virtual void Main()
-    {
     }
 }

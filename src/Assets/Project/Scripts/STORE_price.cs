@@ -6,10 +6,6 @@ using UnityEngine.UI;
 [System.Serializable]
 public class STORE_price : MonoBehaviour
 {
-    public STORE_price()
-    {
-    }
-
     public virtual void Update()
     {
         if (variables.currentSkin == 0)
@@ -104,9 +100,5 @@ public class STORE_price : MonoBehaviour
                 GetComponent<Text>().text = string.Empty;
             }
         }
-    }
-
-    public virtual void Main()
-    {
     }
 }

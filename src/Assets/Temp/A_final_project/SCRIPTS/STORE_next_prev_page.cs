@@ -9,14 +9,12 @@ public class STORE_next_prev_page : MonoBehaviour
 	// buttons are pressed.
 
 	public bool pressed;
-	public bool released;
+	public bool released = true;
 	
 	public AudioSource pressAudio;
 	
 	public bool next;
 	public bool prev;
-	
-	public STORE_next_prev_page(){released = true;}
 	
 	public void  Start (){pressAudio = GameObject.Find("Toggle").GetComponent<AudioSource>();}
 	

@@ -6,19 +6,12 @@ public class WP_idle_prop : MonoBehaviour
 	// This script is used for idle animation used in main menu.
 
 	public float idle;
-	public float timer;
+	public float timer = 4;
 	public float timerMin;
 	
-	public float x;
-	public float y;
-	public float z;
-	
-	public WP_idle_prop(){
-		timer = 4;
-		x = 1;
-		y = 1;
-		z = 1;
-	}
+	public float x = 1;
+	public float y = 1;
+	public float z = 1;
 	
 	public void  Start (){
 		transform.localScale = new Vector3(x, y, z);
