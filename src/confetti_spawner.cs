@@ -4,7 +4,7 @@ using UnityEngine;
 public class confetti_spawner : MonoBehaviour
 {
     [System.NonSerialized]
-    public static bool spawConfetti;
+    public static bool spawnedConfetti;
 
     [Header("Confetti")]
     public GameObject confetti;
@@ -12,15 +12,15 @@ public class confetti_spawner : MonoBehaviour
 
     public virtual void Start()
     {
-        spawConfetti = true;
+        spawnedConfetti = true;
     }
 
     public virtual void Update()
     {
-        if (variables.failed && spawConfetti == false)
+        if (variables.failed && spawnedConfetti == false)
         {
             Instantiate(confetti, confettiSpawner.position, confettiSpawner.rotation);
-            spawConfetti = true;
+            spawnedConfetti = true;
         }
     }
 }

@@ -41,7 +41,7 @@ public class collision_reset : MonoBehaviour {
           variables.showCurrent = 3;
           PlayerPrefs.SetFloat("pa_save_distance", variables.bestDistance);
           variables.distance = 0;
-          confetti_spawner.spawConfetti = false;
+          confetti_spawner.spawnedConfetti = false;
           variables.newBest = false;
           endless_earn_stars.timer = 10;
           variables.money += endless_earn_stars.stars;
