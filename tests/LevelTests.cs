@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 14 to 24 of the game, played from the example's level maps and endless mode.
+// The game's level maps and endless mode, played from the example.
 public class LevelTests
 {
     static float X(string name) => GameObject.Find(name).transform.position.x;

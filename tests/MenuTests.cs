@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 1 to 13 of the game, played from the example's menus and store.
+// The game's menus and store, played from the example.
 public class MenuTests
 {
     [Fact]
