@@ -7,7 +7,7 @@ public class FPS : MonoBehaviour {
   public float fps;
   public virtual void Update() {
     fpsTimer -= Time.deltaTime;
-    if(!(fpsTimer > 0)) {
+    if(fpsTimer <= 0) {
       fps = 1f / Time.deltaTime;
       fpsTimer = 1;
     }

@@ -34,7 +34,7 @@ public class collision_reset : MonoBehaviour {
       power_up_variables.slowTimer = 0;
       variables.death++;
       if(!variables.failed) {
-        if(!(variables.distance <= variables.bestDistance)) {
+        if(variables.distance > variables.bestDistance) {
           variables.bestDistance = variables.distance;
           variables.lastDistance = variables.distance;
           variables.showBest = 3;

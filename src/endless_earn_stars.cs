@@ -20,11 +20,11 @@ public class endless_earn_stars : MonoBehaviour {
   public virtual void Update() {
     if(!variables.paused) {
       timer -= Time.deltaTime;
-      if(!(showAdded <= 0)) {
+      if(showAdded > 0) {
         showAdded -= Time.deltaTime;
       }
     }
-    if(!(timer > 0)) {
+    if(timer <= 0) {
       stars++;
       timer = 10;
     }

@@ -16,7 +16,7 @@ public class endless_mark_movement : MonoBehaviour {
       transform.position = position;
       removeTimer -= Time.deltaTime;
     }
-    if(!(removeTimer > 0)) {
+    if(removeTimer <= 0) {
       Destroy(gameObject);
     }
     if(power_up_variables.slowMotion) {

@@ -8,7 +8,7 @@ public class fade_in_game : MonoBehaviour {
   }
   public virtual void Update() {
     GetComponent<CanvasGroup>().alpha = timer / 2;
-    if(!(timer <= 0)) {
+    if(timer > 0) {
       timer -= Time.deltaTime;
     }
   }

@@ -16,15 +16,15 @@ public class new_best_spawner : MonoBehaviour {
       spawnTimer = 0.2f;
     }
     if(!variables.paused) {
-      if(!(spawnTimer <= 0)) {
+      if(spawnTimer > 0) {
         spawnTimer -= Time.deltaTime;
       }
     }
-    if(!(spawnTimer > 0) && !spawnedNewMark) {
+    if(spawnTimer <= 0 && !spawnedNewMark) {
       Instantiate(newBestPrefab, spawnPoint.position, spawnPoint.rotation);
       spawnedNewMark = true;
     }
-    if(!(variables.bestDistance <= 0) && !(variables.distance < variables.bestDistance - 1) && !variables.newBest) {
+    if(variables.bestDistance > 0 && variables.distance >= variables.bestDistance - 1 && !variables.newBest) {
       variables.newBest = true;
     }
   }

@@ -8,7 +8,7 @@ public class obstacle_destroy : MonoBehaviour {
   }
   public virtual void Update() {
     wait -= Time.deltaTime;
-    if(!(wait > 0)) {
+    if(wait <= 0) {
       Destroy(gameObject);
     }
   }
